@@ -33,12 +33,12 @@ namespace MDMA.UI.WPF
         /// Returns the grid's own collection, so adds show up directly. Writes belong on the UI
         /// thread.
         /// </summary>
-        public ObservableCollection<Quabetro.VstMidiNote> InComingMidiData
+        public ObservableCollection<VstMidiNote> InComingMidiData
         {
             get { return gridIncomimgMidiData.MidiData; }
         }
 
-        public ObservableCollection<Quabetro.VstMidiNote> OutGoingMidiData
+        public ObservableCollection<VstMidiNote> OutGoingMidiData
         {
             get { return gridOutgoingMidiData.MidiData; }
         }
