@@ -551,14 +551,14 @@ namespace MDMA
         }
 
         /// <summary>
-        /// Offsets 0, 4, 5, 7, 10 as listed.
+        /// Offsets 0, 2, 4, 7, 10: the 7th chord plus the ninth.
         /// </summary>
         [VstMidiChordName(30, "7th add9")]
         private static VstMidiChord Seventh_add_9th(eNote baseNote)
         {      
             return new VstMidiChord("7th add9",baseNote,
+                (eNote)(baseNote+2),
                 (eNote)(baseNote+4),
-                (eNote)(baseNote+5),
                 (eNote)(baseNote+7), 
                 (eNote)(baseNote +10));
         }

@@ -88,6 +88,7 @@ namespace MDMA.GUI.WPF
 		public void AddMidiData(VstMidiNote note)
 		{
 			var combinedNote = new VstMidiNote(note.MidiData);
+			_midiData.Add(combinedNote);
 		}
 		
 	}
