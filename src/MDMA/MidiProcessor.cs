@@ -1,5 +1,6 @@
 using Jacobi.Vst.Core;
 using Jacobi.Vst.Framework;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace MDMA
@@ -25,18 +26,19 @@ namespace MDMA
         /// </summary>
         public void Process(VstEventCollection events)
         {
-            foreach (VstMidiEvent e in events.OfType<VstMidiEvent>())
+            List<VstMidiNote> notes = events.OfType<VstMidiEvent>().Select(VstMidiNote.Create).ToList();
+            foreach (VstMidiNote note in notes)
             {
                 if (InComingMidiDataEvent != null)
-                    InComingMidiDataEvent(this, VstMidiNote.Create(e));
+                    InComingMidiDataEvent(this, note);
             }
 
             _plugin.Host.MidiProcessor.Process(events);
 
-            foreach (VstMidiEvent e in events.OfType<VstMidiEvent>())
+            foreach (VstMidiNote note in notes)
             {
                 if (OutGoingMidiDataEvent != null)
-                    OutGoingMidiDataEvent(this, VstMidiNote.Create(e));
+                    OutGoingMidiDataEvent(this, note);
             }
         }
     }
