@@ -33,7 +33,7 @@ namespace MDMA
                 for (int i = 0; i < this.Count; i++)
                 {
                     eNote en = eNote.Undefined;
-                    TryGetValue(i, out en);
+                    if (!TryGetValue(i, out en)) en = eNote.Undefined;
                     l.Add(en);
                 }
                 return l;
@@ -98,7 +98,7 @@ namespace MDMA
             get
             {
                 eNote en = eNote.Undefined;
-                TryGetValue(0,out en);
+                if (!TryGetValue(0, out en)) en = eNote.Undefined;
                 return VstMidiNote.NoteName(en);
             }
         }
@@ -120,7 +120,7 @@ namespace MDMA
             get
             {
                 eNote en = eNote.Undefined;
-                TryGetValue(0, out en);
+                if (!TryGetValue(0, out en)) en = eNote.Undefined;
                 return VstMidiNote.OctaveAsInt(en);
             }
         }
