@@ -35,7 +35,7 @@ namespace MDMA.UI.WPF
         /// </summary>
         public ObservableCollection<VstMidiNote> InComingMidiData
         {
-            get { return gridIncomimgMidiData.MidiData; }
+            get { return gridIncomingMidiData.MidiData; }
         }
 
         public ObservableCollection<VstMidiNote> OutGoingMidiData
