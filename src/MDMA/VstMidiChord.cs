@@ -144,25 +144,25 @@ namespace MDMA
             
             // Only the upper bound is checked. A value below -1 from bad input would still be
             // added.
-            if (n0 != eNote.Undefined && (int)n0 <= 127)
+            if (n0 != eNote.Undefined && n0 <= eNote.G_10)
                 this.Add(0, n0);
-            if (n1 != eNote.Undefined && (int)n1 <= 127)
+            if (n1 != eNote.Undefined && n1 <= eNote.G_10)
                 this.Add(1, n1);
-            if (n2 != eNote.Undefined && (int)n2 <= 127)
+            if (n2 != eNote.Undefined && n2 <= eNote.G_10)
                 this.Add(2, n2);
-            if (n3 != eNote.Undefined && (int)n3 <= 127)
+            if (n3 != eNote.Undefined && n3 <= eNote.G_10)
                 this.Add(3, n3);
-            if (n4 != eNote.Undefined && (int)n4 <= 127)
+            if (n4 != eNote.Undefined && n4 <= eNote.G_10)
                 this.Add(4, n4);
-            if (n5 != eNote.Undefined && (int)n5 <= 127)
+            if (n5 != eNote.Undefined && n5 <= eNote.G_10)
                 this.Add(5, n5);
-            if (n6 != eNote.Undefined && (int)n6 <= 127)
+            if (n6 != eNote.Undefined && n6 <= eNote.G_10)
                 this.Add(6, n6);
-            if (n7 != eNote.Undefined && (int)n7 <= 127)
+            if (n7 != eNote.Undefined && n7 <= eNote.G_10)
                 this.Add(7, n7);
-            if (n8 != eNote.Undefined && (int)n8 <= 127)
+            if (n8 != eNote.Undefined && n8 <= eNote.G_10)
                 this.Add(8, n8);
-            if (n9 != eNote.Undefined && (int)n9 <= 127)
+            if (n9 != eNote.Undefined && n9 <= eNote.G_10)
                 this.Add(9, n9);
             
 
@@ -190,8 +190,8 @@ namespace MDMA
         private static VstMidiChord Major(eNote baseNote)
         {      
             return new VstMidiChord("Major", baseNote,
-                    (eNote)(baseNote+4),
-                    (eNote)(baseNote+7));
+                    baseNote+4,
+                    baseNote+7);
         }
 
 
@@ -203,8 +203,8 @@ namespace MDMA
         private static VstMidiChord Minor(eNote baseNote)
         {      
             return new VstMidiChord("Minor", baseNote,
-                    (eNote)(baseNote+3),
-                    (eNote)(baseNote+7));
+                    baseNote+3,
+                    baseNote+7);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace MDMA
         private static VstMidiChord Fifth(eNote baseNote)
         {     
             return new VstMidiChord("5th",baseNote,
-                (eNote)(baseNote+7));
+                baseNote+7);
         }
 
         /// <summary>
@@ -224,9 +224,9 @@ namespace MDMA
         private static VstMidiChord Seventh(eNote baseNote)
         {               
             return new VstMidiChord("7th", baseNote,
-                    (eNote)(baseNote+4),
-                    (eNote)(baseNote + 7),
-                    (eNote)(baseNote + 10));
+                    baseNote+4,
+                    baseNote + 7,
+                    baseNote + 10);
         }
 
         /// <summary>
@@ -236,9 +236,9 @@ namespace MDMA
         private static VstMidiChord Major_7th(eNote baseNote)
         {        
             return new VstMidiChord("Maj 7th",baseNote,
-                    (eNote)(baseNote+4),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote+11));
+                    baseNote+4,
+                    baseNote+7,
+                    baseNote+11);
         }
 
 
@@ -249,9 +249,9 @@ namespace MDMA
         private static VstMidiChord Minor_7th(eNote baseNote)
         {        
             return new VstMidiChord("Min 7th",baseNote,
-                    (eNote)(baseNote+3),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote+10));
+                    baseNote+3,
+                    baseNote+7,
+                    baseNote+10);
         }
 
         /// <summary>
@@ -261,9 +261,9 @@ namespace MDMA
         private static VstMidiChord Minor_Major_7th(eNote baseNote)
         {      
             return new VstMidiChord("Min Maj 7th",baseNote,
-                (eNote)(baseNote+3),
-                (eNote)(baseNote + 7),
-                (eNote)(baseNote + 11));
+                baseNote+3,
+                baseNote + 7,
+                baseNote + 11);
         }
 
 
@@ -274,8 +274,8 @@ namespace MDMA
         private static VstMidiChord Sus_4(eNote baseNote)
         {       
             return new VstMidiChord("Sus 4", baseNote,
-                (eNote)(baseNote +5),
-                (eNote)(baseNote+7));
+                baseNote +5,
+                baseNote+7);
         }
 
         /// <summary>
@@ -285,8 +285,8 @@ namespace MDMA
         private static VstMidiChord Sus_2(eNote baseNote)
         {       
             return new VstMidiChord("Sus 2", baseNote,
-                (eNote)(baseNote + 2),
-                (eNote)(baseNote+7));
+                baseNote + 2,
+                baseNote+7);
         }
 
         /// <summary>
@@ -296,8 +296,8 @@ namespace MDMA
         private static VstMidiChord Dim(eNote baseNote)
         {    
             return new VstMidiChord("Dim", baseNote,
-                    (eNote)(baseNote+3),
-                    (eNote)(baseNote + 6));
+                    baseNote+3,
+                    baseNote + 6);
         }
 
 
@@ -308,9 +308,9 @@ namespace MDMA
         private static VstMidiChord Dim_7th(eNote baseNote)
         {        
             return new VstMidiChord("Dim 7", baseNote,
-                (eNote)(baseNote + 3),
-                (eNote)(baseNote + 6),
-                (eNote)(baseNote + 9));
+                baseNote + 3,
+                baseNote + 6,
+                baseNote + 9);
         }
 
 
@@ -321,8 +321,8 @@ namespace MDMA
         private static VstMidiChord Aug(eNote baseNote)
         {       
             return new VstMidiChord("Aug", baseNote,
-                (eNote)(baseNote+4),
-                (eNote)(baseNote+8));
+                baseNote+4,
+                baseNote+8);
         }
 
 
@@ -333,9 +333,9 @@ namespace MDMA
         private static VstMidiChord Sixth(eNote baseNote)
         {        
             return new VstMidiChord("Sixth", baseNote,
-                    (eNote)(baseNote+4),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 9));
+                    baseNote+4,
+                    baseNote+7,
+                    baseNote + 9);
         }
 
         /// <summary>
@@ -345,9 +345,9 @@ namespace MDMA
         private static VstMidiChord Minor_6th(eNote baseNote)
         {       
             return new VstMidiChord("Min 6",baseNote,
-                    (eNote)(baseNote+3),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 9));
+                    baseNote+3,
+                    baseNote+7,
+                    baseNote + 9);
         }
 
 
@@ -360,10 +360,10 @@ namespace MDMA
         private static VstMidiChord Ninth(eNote baseNote)
         {       
             return new VstMidiChord("9th", baseNote,
-                    (eNote)(baseNote+2),
-                    (eNote)(baseNote+4),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 10));
+                    baseNote+2,
+                    baseNote+4,
+                    baseNote+7,
+                    baseNote + 10);
         }
 
         /// <summary>
@@ -373,10 +373,10 @@ namespace MDMA
         private static VstMidiChord Minor_9th(eNote baseNote)
         {        
             return new VstMidiChord("Min 9th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 10));
+                baseNote+2,
+                baseNote+3,
+                    baseNote+7,
+                    baseNote + 10);
         }
         /// <summary>
         /// Offsets 0, 2, 4, 7, 11.
@@ -385,10 +385,10 @@ namespace MDMA
         private static VstMidiChord Major_9th(eNote baseNote)
         {        
             return new VstMidiChord("Maj 9th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+4,
+                    baseNote+7,
+                    baseNote + 11);
         }
         /// <summary>
         /// Offsets 0, 2, 3, 7, 11.
@@ -397,10 +397,10 @@ namespace MDMA
         private static VstMidiChord Minor_Major_9th(eNote baseNote)
         {    
             return new VstMidiChord("Min Maj 9th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                    (eNote)(baseNote+7),
-                    (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+3,
+                    baseNote+7,
+                    baseNote + 11);
         }
 
         /// <summary>
@@ -410,11 +410,11 @@ namespace MDMA
         private static VstMidiChord Eleventh(eNote baseNote)
         {       
             return new VstMidiChord("11th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote + 5),
-                (eNote)(baseNote + 7),
-                (eNote)(baseNote + 10));
+                baseNote+2,
+                baseNote+4,
+                baseNote + 5,
+                baseNote + 7,
+                baseNote + 10);
         }
         /// <summary>
         /// Offsets 0, 2, 3, 5, 7, 10.
@@ -423,11 +423,11 @@ namespace MDMA
         private static VstMidiChord Minor_11th(eNote baseNote)
         {      
             return new VstMidiChord("Min 11th",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote+5),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 10));
+                baseNote+2,
+                baseNote+3,
+                baseNote+5,
+                baseNote+7,
+                baseNote + 10);
         }
 
         /// <summary>
@@ -437,11 +437,11 @@ namespace MDMA
         private static VstMidiChord Major_11th(eNote baseNote)
         {      
             return new VstMidiChord("Maj 11th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote+5),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+4,
+                baseNote+5,
+                baseNote+7,
+                baseNote + 11);
         }
 
         /// <summary>
@@ -451,11 +451,11 @@ namespace MDMA
         private static VstMidiChord Minor_Major_11th(eNote baseNote)
         {      
             return new VstMidiChord("Min Maj 11th",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote+5),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+3,
+                baseNote+5,
+                baseNote+7,
+                baseNote + 11);
         }
 
         /// <summary>
@@ -465,11 +465,11 @@ namespace MDMA
         private static VstMidiChord Thirteenth(eNote baseNote)
         {    
             return new VstMidiChord("13th",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 9),
-                (eNote)(baseNote + 10));
+                baseNote+2,
+                baseNote+4,
+                baseNote+7,
+                baseNote + 9,
+                baseNote + 10);
         }
 
         /// <summary>
@@ -479,11 +479,11 @@ namespace MDMA
         private static VstMidiChord Minor_13th(eNote baseNote)
         {      
             return new VstMidiChord("Min 13th",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote+ 9),
-                (eNote)(baseNote + 10));
+                baseNote+2,
+                baseNote+3,
+                baseNote+7,
+                baseNote+ 9,
+                baseNote + 10);
         }
 
         /// <summary>
@@ -493,11 +493,11 @@ namespace MDMA
         private static VstMidiChord Major_13th(eNote baseNote)
         {      
             return new VstMidiChord("Maj 13th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote+9),
-                (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+4,
+                baseNote+7,
+                baseNote+9,
+                baseNote + 11);
         }
 
         /// <summary>
@@ -507,11 +507,11 @@ namespace MDMA
         private static VstMidiChord Minor_Major_13th(eNote baseNote)
         {      
             return new VstMidiChord("Min Maj 13th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote + 7),
-                (eNote)(baseNote + 9),
-                (eNote)(baseNote + 11));
+                baseNote+2,
+                baseNote+3,
+                baseNote + 7,
+                baseNote + 9,
+                baseNote + 11);
         }
 
         /// <summary>
@@ -521,9 +521,9 @@ namespace MDMA
         private static VstMidiChord add_9th(eNote baseNote)
         {       
             return new VstMidiChord("add 9th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote + 7));
+                baseNote+2,
+                baseNote+4,
+                baseNote + 7);
         }
         /// <summary>
         /// Minor triad plus offset 2, with no seventh.
@@ -532,9 +532,9 @@ namespace MDMA
         private static VstMidiChord Minor_add_9th(eNote baseNote)
         {    
             return new VstMidiChord("Min add 9th",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote+7));
+                baseNote+2,
+                baseNote+3,
+                baseNote+7);
         }
 
         /// <summary>
@@ -544,10 +544,10 @@ namespace MDMA
         private static VstMidiChord Minor_6_add_9th(eNote baseNote)
         {       
             return new VstMidiChord("Min 6 add 9th", baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+3),
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 9));
+                baseNote+2,
+                baseNote+3,
+                baseNote+7,
+                baseNote + 9);
         }
 
         /// <summary>
@@ -557,10 +557,10 @@ namespace MDMA
         private static VstMidiChord Seventh_add_9th(eNote baseNote)
         {      
             return new VstMidiChord("7th add9",baseNote,
-                (eNote)(baseNote+2),
-                (eNote)(baseNote+4),
-                (eNote)(baseNote+7), 
-                (eNote)(baseNote +10));
+                baseNote+2,
+                baseNote+4,
+                baseNote+7, 
+                baseNote +10);
         }
 
         /// <summary>
@@ -570,9 +570,9 @@ namespace MDMA
         private static VstMidiChord Sixth_Sus_4(eNote baseNote)
         {      
             return new VstMidiChord("6 sus 4", baseNote,
-                (eNote)(baseNote+5),
-                (eNote)(baseNote+7), 
-                 (eNote)(baseNote + 9));
+                baseNote+5,
+                baseNote+7, 
+                 baseNote + 9);
         }
 
         /// <summary>
@@ -582,9 +582,9 @@ namespace MDMA
         private static VstMidiChord Seventh_Sus4(eNote baseNote)
         {        
             return new VstMidiChord("7 sus 4",baseNote,
-                (eNote)(baseNote+5), 
-                (eNote)(baseNote+7),
-                (eNote)(baseNote + 10));
+                baseNote+5, 
+                baseNote+7,
+                baseNote + 10);
         }
 
         /// <summary>
@@ -594,9 +594,9 @@ namespace MDMA
         private static VstMidiChord Major_Seventh_Sus4(eNote baseNote)
         {       
             return new VstMidiChord("Maj 7 sus 4", baseNote,
-                (eNote)(baseNote+5), 
-                (eNote)(baseNote+7),  
-                (eNote)(baseNote + 11));
+                baseNote+5, 
+                baseNote+7,  
+                baseNote + 11);
         }
 
         /// <summary>
@@ -606,10 +606,10 @@ namespace MDMA
         private static VstMidiChord Ninth_Sus_4(eNote baseNote)
         {        
             return new VstMidiChord("9th sus 4", baseNote,
-                (eNote)(baseNote+2), 
-                (eNote)(baseNote+5), 
-                (eNote)(baseNote+7), 
-                (eNote)(baseNote + 10));
+                baseNote+2, 
+                baseNote+5, 
+                baseNote+7, 
+                baseNote + 10);
         }
 
         /// <summary>
@@ -619,10 +619,10 @@ namespace MDMA
         private static VstMidiChord Major_9th_Sus_4(eNote baseNote)
         {       
             return new VstMidiChord("Maj 9th sus 4", baseNote,
-                (eNote)(baseNote+2), 
-                (eNote)(baseNote+5), 
-                (eNote)(baseNote+7), 
-                (eNote)(baseNote + 11));
+                baseNote+2, 
+                baseNote+5, 
+                baseNote+7, 
+                baseNote + 11);
         }
 
         #endregion
