@@ -14,7 +14,7 @@ namespace MDMA.GUI.WPF
     /// </summary>
     public partial class MidiChordGrid : Grid
     {
-        private System.Collections.ObjectModel.ObservableCollection<VstMidiChord> _midiData = new ObservableCollection<VstMidiChord>();
+        private ObservableCollection<VstMidiChord> _midiData = new ObservableCollection<VstMidiChord>();
 
         private MidiProcessor _midiProcessor = null;
 
@@ -97,9 +97,9 @@ namespace MDMA.GUI.WPF
             var button = (Button)sender;
             if (button != null)
             {
-                VstMidiChord hp = (VstMidiChord)button.Tag;
-                VstEventCollection evc = new Jacobi.Vst.Framework.VstEventCollection();
-                foreach (var midiNote in hp.GetVstMidiNotes(eNoteOnOff.ON_Channel_1, eVelocity.e0))
+                VstMidiChord midiChord = (VstMidiChord)button.Tag;
+                VstEventCollection evc = new VstEventCollection();
+                foreach (var midiNote in midiChord.GetVstMidiNotes(eNoteOnOff.ON_Channel_1, eVelocity.e0))
                     evc.Add(midiNote.ToVstMidiEvent);
                 if (evc.Count > 0)
                     _midiProcessor.Process(evc);
@@ -115,9 +115,9 @@ namespace MDMA.GUI.WPF
             var button = (Button)sender;
             if (button != null)
             {
-                VstMidiChord hp = (VstMidiChord)button.Tag;
-                VstEventCollection evc = new Jacobi.Vst.Framework.VstEventCollection();
-                foreach (var midiNote in hp.GetVstMidiNotes(eNoteOnOff.OFF_Channel_1, eVelocity.e127))
+                VstMidiChord midiChord = (VstMidiChord)button.Tag;
+                VstEventCollection evc = new VstEventCollection();
+                foreach (var midiNote in midiChord.GetVstMidiNotes(eNoteOnOff.OFF_Channel_1, eVelocity.e127))
                     evc.Add(midiNote.ToVstMidiEvent);
                 if (evc.Count > 0)
                     _midiProcessor.Process(evc);
