@@ -68,13 +68,6 @@ namespace MDMA.GUI.WPF
 
 		private void _midiData_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
-			try
-			{
-			}
-			finally
-			{
-
-			}
 		}
 		
 		public ObservableCollection<VstMidiNote> MidiData
@@ -87,8 +80,7 @@ namespace MDMA.GUI.WPF
 
 		public void AddMidiData(VstMidiNote note)
 		{
-			var combinedNote = new VstMidiNote(note.MidiData);
-			_midiData.Add(combinedNote);
+			_midiData.Add(new VstMidiNote(note.MidiData));
 		}
 		
 	}
